@@ -26,6 +26,16 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	#endregion
 
+	#region construction
+	/// <summary>
+	/// Allocates the 8-byte native bridge object that ReleaseBridge frees.
+	/// </summary>
+	unsafe public CoreExecutorGateway()
+	{
+		_bridge = (CoreExecutorBridge*)NativeBridge.@new(8ul);
+	}
+	#endregion
+
 	#region ICoreExecutorGateway Members
 	/// <summary>
 	/// Returns the native result unchanged. A false result is not turned into an exception here.

@@ -1006,3 +1006,23 @@ internal struct __crt_locale_pointers
 {
     private long _opaque;
 }
+
+/// <summary>
+/// The native bridge object behind CoreExecutorGateway: 8 bytes, as ReleaseBridge frees it.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size=8)]
+[NativeCppClass]
+internal struct CoreExecutorBridge
+{
+    private long _opaque;
+}
+
+/// <summary>
+/// The level of a line written to the engine log.
+/// </summary>
+internal enum MESSAGE_TYPE
+{
+    MESSAGE_TYPE_ERROR,
+    MESSAGE_TYPE_WARNING,
+    MESSAGE_TYPE_DEBRIEF
+}
