@@ -20,9 +20,8 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe private void ReleaseBridge()
 	{
-		// _bridge is not reset to null here, so a second release or any later call would still
-		// reach the freed address.
 		NativeBridge.delete((void*)_bridge, 8ul);
+		_bridge = null;
 	}
 	#endregion
 

@@ -2673,8 +2673,11 @@ public class RteExecutorEndpoint
 	
 	public static bool InvokeShowAuthenticationDialog(string userName, string password, string applicationName)
     {
-		// Unlike every other entry point, this call is not guarded by a null check on the slot.
-		bool retVal = ShowAuthenticationDialogRef(userName, password, applicationName);
+		bool retVal = false;
+		if ( ShowAuthenticationDialogRef != null )
+		{
+			retVal = ShowAuthenticationDialogRef(userName, password, applicationName);
+		}
 		return retVal;
 	}
 
