@@ -12,7 +12,7 @@ public class CoreExecutorGatewayTests
 	/// <summary>
 	/// Runs the calls and returns what the engine wrote to its log on standard error.
 	/// </summary>
-	internal static string EngineLog(Action calls)
+	private static string EngineLog(Action calls)
 	{
 		TextWriter error = Console.Error;
 		StringWriter log = new StringWriter();
