@@ -46,11 +46,11 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public void TerminateCore()
 	{
-		NativeBridge.CoreStartSession(this._bridge);
+		NativeBridge.CoreEndSession(this._bridge);
 	}
 	unsafe override public void EventsLoop()
 	{	
-		NativeBridge.CoreEndSession(this._bridge);
+		NativeBridge.CoreStartSession(this._bridge);
 	}
 	unsafe override public bool Authenticate(string userId, string password)
 	{

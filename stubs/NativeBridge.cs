@@ -132,21 +132,20 @@ internal static unsafe class NativeBridge
 		return true;
 	}
 
-	// Called by TerminateCore: ends the session.
-	internal static void CoreStartSession(CoreExecutorBridge* bridge)
-	{
-		Log("TerminateCore");
-		_settings.Clear();
-		_events.Clear();
-	}
-
 	// Called by EventsLoop: handles the pending events.
-	internal static void CoreEndSession(CoreExecutorBridge* bridge)
+	internal static void CoreStartSession(CoreExecutorBridge* bridge)
 	{
 		foreach (var pending in _events)
 		{
 			Log("EventsLoop", "handled", Line(pending.Name, pending.Args.Prepend(pending.Context).ToArray()));
 		}
+		_events.Clear();
+	}
+
+	internal static void CoreEndSession(CoreExecutorBridge* bridge)
+	{
+		Log("TerminateCore");
+		_settings.Clear();
 		_events.Clear();
 	}
 
