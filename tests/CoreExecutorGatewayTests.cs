@@ -302,4 +302,14 @@ public class CoreExecutorGatewayTests
 		}
 	}
 	#endregion
+
+	#region release
+	[Fact]
+	public void GatewayDisposedTwiceDoesNotFail()
+	{
+		CoreExecutorGateway gateway = new CoreExecutorGateway();
+		gateway.Dispose();
+		gateway.Dispose();
+	}
+	#endregion
 }

@@ -51,12 +51,4 @@ public class RteExecutorEndpointTests
 		Assert.True(RteExecutorEndpoint.InvokeUpdateSelectedTreeNode(1, 2));
 		Assert.Equal(-1, RteExecutorEndpoint.InvokeInsertRowInDataViewControl(1));
 	}
-
-	[Fact]
-	public void GatewayDisposedTwiceDoesNotFail()
-	{
-		CoreExecutorGateway gateway = new CoreExecutorGateway();
-		gateway.Dispose();
-		gateway.Dispose();
-	}
 }
