@@ -50,7 +50,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public void EventsLoop()
 	{	
-		NativeBridge.CoreStartSession(this._bridge);
+		NativeBridge.EventsLoop(this._bridge);
 	}
 	unsafe override public bool Authenticate(string userId, string password)
 	{
@@ -59,52 +59,52 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public System.Char GetDateMode(int compIdx)
 	{
-		return NativeBridge.GetComponentChar(_bridge, compIdx);
+		return NativeBridge.GetDateMode(_bridge, compIdx);
 	}
 	unsafe override public int GetCentury(int compIdx)
 	{
-		return NativeBridge.GetComponentInt(_bridge, compIdx);
+		return NativeBridge.GetCentury(_bridge, compIdx);
 	}
 	unsafe override public System.Char GetDate()
 	{
-		return NativeBridge.GetCharValue(_bridge);
+		return NativeBridge.GetDate(_bridge);
 	}
 	unsafe override public System.Char GetTime()
 	{
-		return NativeBridge.GetCharValueB(_bridge);
+		return NativeBridge.GetTime(_bridge);
 	}
 	unsafe override public System.Char GetDecimal()
 	{
-		return NativeBridge.GetCharValueC(_bridge);
+		return NativeBridge.GetDecimal(_bridge);
 	}
 	unsafe override public bool CanReplaceDecimalSeparator()
 	{
-		bool result = NativeBridge.GetBoolValue(_bridge);
+		bool result = NativeBridge.CanReplaceDecimalSeparator(_bridge);
 		return result;
 	}
 	unsafe override public System.Char GetThousands()
 	{
-		return NativeBridge.GetCharValueD(_bridge);
+		return NativeBridge.GetThousands(_bridge);
 	}
 	unsafe override public int GetDefaultColor()
 	{
-		return NativeBridge.GetIntValue(_bridge);
+		return NativeBridge.GetDefaultColor(_bridge);
 	}
 	unsafe override public int GetDefaultFocusColor()
 	{
-		return NativeBridge.GetIntValueB(_bridge);
+		return NativeBridge.GetDefaultFocusColor(_bridge);
 	}
 	unsafe override public int GetDefaultDisabledColor()
 	{
-		return NativeBridge.GetIntValueC(_bridge);
+		return NativeBridge.GetDefaultDisabledColor(_bridge);
 	}
 	unsafe override public int GetTooltipTimeout()
 	{
-		return NativeBridge.GetIntValueD(_bridge);
+		return NativeBridge.GetTooltipTimeout(_bridge);
 	}
 	unsafe override public bool GetSpecialEditLeftAlign()
 	{
-		bool result = NativeBridge.GetBoolValueB(_bridge);
+		bool result = NativeBridge.GetSpecialEditLeftAlign(_bridge);
 		return result;
 	}
 	unsafe override public System.String GetGUID()
@@ -119,7 +119,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public bool GetImeAutoOff()
 	{
-		bool result = NativeBridge.GetBoolValueH(_bridge);
+		bool result = NativeBridge.GetImeAutoOff(_bridge);
 		return result;
 	}
 	/// <summary>
@@ -132,53 +132,53 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public string GetExtraGengo(int idx)
 	{
-		string exgengo = NativeBridge.GetStringValue(_bridge, idx);
+		string exgengo = NativeBridge.GetExtraGengo(_bridge, idx);
 		return exgengo;
 	}
 	unsafe override public int GetSignificantNumSize()
 	{
-		return NativeBridge.GetIntValueE(_bridge);
+		return NativeBridge.GetSignificantNumSize(_bridge);
 	}
 	unsafe override public int GetDebugLevel()
 	{
-		return NativeBridge.GetIntValueF(_bridge);
+		return NativeBridge.GetDebugLevel(_bridge);
 	}
 	unsafe override public int GetCodePage()
 	{
-		return NativeBridge.GetIntValueG(_bridge);
+		return NativeBridge.GetCodePage(_bridge);
 	}
 	unsafe override public System.Char GetLanguage()
 	{
-		return NativeBridge.GetCharValueE(_bridge);
+		return NativeBridge.GetLanguage(_bridge);
 	}
 	unsafe override public bool GetAccessTest()
 	{
-		bool result = NativeBridge.GetBoolValueI(_bridge);
+		bool result = NativeBridge.GetAccessTest(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialTextSizeFactoring()
 	{
-		bool result = NativeBridge.GetBoolValueJ(_bridge);
+		bool result = NativeBridge.GetSpecialTextSizeFactoring(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialFlatEditOnClassicTheme()
 	{
-		bool result = NativeBridge.GetBoolValueK(_bridge);
+		bool result = NativeBridge.GetSpecialFlatEditOnClassicTheme(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialRadioSpacingV9Compatibility()
 	{
-		bool result = NativeBridge.GetBoolValueL(_bridge);
+		bool result = NativeBridge.GetSpecialRadioSpacingV9Compatibility(_bridge);
 		return result;
 	}
 	unsafe override public bool GetWindowsXPThemes()
 	{
-		bool result = NativeBridge.GetBoolValueN(_bridge);
+		bool result = NativeBridge.GetWindowsXPThemes(_bridge);
 		return result;
 	}
 	unsafe override public bool GetBackgroundMode()
 	{
-		bool result = NativeBridge.GetBoolValueM(_bridge);
+		bool result = NativeBridge.GetBackgroundMode(_bridge);
 		return result; 
 	}
 
@@ -188,123 +188,123 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe override public System.String GetDropUserFormats(double contextId)
 	{
-		string u = NativeBridge.GetDeviceName(_bridge, contextId);
+		string u = NativeBridge.GetDropUserFormats(_bridge, contextId);
 		return u;
 	}
 	unsafe override public System.String GetHelpFile()
 	{
-		string helpf = NativeBridge.GetStringValueB(_bridge);
+		string helpf = NativeBridge.GetHelpFile(_bridge);
 		return helpf;
 	}
 	unsafe override public bool GetSpecialEngLogon()
 	{
-		bool result = NativeBridge.GetBoolValueP(_bridge);
+		bool result = NativeBridge.GetSpecialEngLogon(_bridge);
 		return result;
 	}
 	
 	unsafe override public bool GetSpecialIgnoreButtonFormat()
 	{		
-		bool result = NativeBridge.GetBoolValueO(_bridge);
+		bool result = NativeBridge.GetSpecialIgnoreButtonFormat(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialSwfControlNameProperty()
 	{		
-		bool result = NativeBridge.GetBoolValueW(_bridge);
+		bool result = NativeBridge.GetSpecialSwfControlNameProperty(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialOldZorder()
 	{		
-		bool result = NativeBridge.GetBoolValueQ(_bridge);
+		bool result = NativeBridge.GetSpecialOldZorder(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialRestoreMaximizedForm()
 	{		
-		bool result = NativeBridge.GetBoolValueR(_bridge);
+		bool result = NativeBridge.GetSpecialRestoreMaximizedForm(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialUseColorForRadio()
 	{		
-		bool result = NativeBridge.GetBoolValueS(_bridge);
+		bool result = NativeBridge.GetSpecialUseColorForRadio(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialEditShiftRightAligned()
 	{		
-		bool result = NativeBridge.GetBoolValueT(_bridge);
+		bool result = NativeBridge.GetSpecialEditShiftRightAligned(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialSwipeFlickeringRemoval()
 	{		
-		bool result = NativeBridge.GetBoolValueU(_bridge);
+		bool result = NativeBridge.GetSpecialSwipeFlickeringRemoval(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialNumpadPlusChar()
 	{		
-		bool result = NativeBridge.GetBoolValueX(_bridge);
+		bool result = NativeBridge.GetSpecialNumpadPlusChar(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialLogInternalExceptions()
 	{		
-		bool result = NativeBridge.GetBoolValueY(_bridge);
+		bool result = NativeBridge.GetSpecialLogInternalExceptions(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialDisableMouseWheel()
 	{		
-		bool result = NativeBridge.GetBoolValueV(_bridge);
+		bool result = NativeBridge.GetSpecialDisableMouseWheel(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialIgnoreBGinModify()
 	{		
-		bool result = NativeBridge.GetBoolValueZ(_bridge);
+		bool result = NativeBridge.GetSpecialIgnoreBGinModify(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialLegacyTrimRange()
 	{		
-		bool result = NativeBridge.GetBoolValueAa(_bridge);
+		bool result = NativeBridge.GetSpecialLegacyTrimRange(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialFirstRangeOnEmptyField()
 	{		
-		bool result = NativeBridge.GetBoolValueAb(_bridge);
+		bool result = NativeBridge.GetSpecialFirstRangeOnEmptyField(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialRenderEditAndTextAsControls()
 	{		
-		bool result = NativeBridge.GetBoolValueAc(_bridge);
+		bool result = NativeBridge.GetSpecialRenderEditAndTextAsControls(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialUseBGColorForDisabledEdit()
 	{		
-		bool result = NativeBridge.GetBoolValueAd(_bridge);
+		bool result = NativeBridge.GetSpecialUseBGColorForDisabledEdit(_bridge);
 		return result;
 	}	
 	unsafe override public bool GetSpecialMainDisplayReevaluateOnVisibilityChange()
 	{		
-		bool result = NativeBridge.GetBoolValueC(_bridge);
+		bool result = NativeBridge.GetSpecialMainDisplayReevaluateOnVisibilityChange(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialAnsiBlobCheckNull()
 	{		
-		bool result = NativeBridge.GetBoolValueD(_bridge);
+		bool result = NativeBridge.GetSpecialAnsiBlobCheckNull(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialTableReduceTitleHeight()
 	{		
-		bool result = NativeBridge.GetBoolValueE(_bridge);
+		bool result = NativeBridge.GetSpecialTableReduceTitleHeight(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialComboShowBorder()
 	{		
-		bool result = NativeBridge.GetBoolValueAe(_bridge);
+		bool result = NativeBridge.GetSpecialComboShowBorder(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialDotNetAllowZeroDate()
 	{		
-		bool result = NativeBridge.GetBoolValueF(_bridge);
+		bool result = NativeBridge.GetSpecialDotNetAllowZeroDate(_bridge);
 		return result;
 	}
 	unsafe override public bool GetSpecialReuseTableEditor()
 	{
-		bool result = NativeBridge.GetBoolValueG(_bridge);
+		bool result = NativeBridge.GetSpecialReuseTableEditor(_bridge);
 		return result;
 	}
 	#endregion
@@ -312,7 +312,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public void Stop(double ctxId)
 	{
-		NativeBridge.SetContextId(_bridge, ctxId);
+		NativeBridge.Stop(_bridge, ctxId);
 	}
 
 	/// <summary>
@@ -345,12 +345,12 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public int GetDNControlKey(double contextID, int ditIdx)
 	{
-		return NativeBridge.GetControlValue(_bridge, contextID, ditIdx);
+		return NativeBridge.GetDNControlKey(_bridge, contextID, ditIdx);
 	}
 
 	unsafe override public void ResetDNFieldNullVal(double contextID, int ditIdx)
 	{
-		NativeBridge.RefreshControl(_bridge, contextID, ditIdx);
+		NativeBridge.ResetDNFieldNullVal(_bridge, contextID, ditIdx);
 	}
 
 	unsafe override public IntPtr GetItemVal(double contextID, int itmIdx)
@@ -360,12 +360,12 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public System.Int32 GetAncestorTaskID(double contextID, int taskID, int generation)
 	{
-		return NativeBridge.GetGeneration(_bridge, contextID, taskID, generation);
+		return NativeBridge.GetAncestorTaskID(_bridge, contextID, taskID, generation);
 	}
 
 	unsafe override public System.Int32 GetTaskDepth(double contextID, int taskID)
 	{
-		return NativeBridge.GetTaskCount(_bridge, contextID, taskID);
+		return NativeBridge.GetTaskDepth(_bridge, contextID, taskID);
 	}
 	
 	unsafe override public string GetDataViewContent(double contextID, int parent, string taskVarList)
@@ -376,12 +376,12 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	
 	unsafe override public System.Int32 GetTriggeringTaskID(double contextID, int taskID)
 	{
-		return NativeBridge.GetTaskIndex(_bridge, contextID, taskID);
+		return NativeBridge.GetTriggeringTaskID(_bridge, contextID, taskID);
 	}
 
 	unsafe override public bool IsBatchRunningInContext(double contextID)
 	{
-		bool result = NativeBridge.IsContextReady(_bridge, contextID);
+		bool result = NativeBridge.IsBatchRunningInContext(_bridge, contextID);
 		return result;
 	}
 
@@ -395,7 +395,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public bool IsTaskInExitingEditMode(double contextID, int taskID)
 	{
-		bool result = NativeBridge.IsTaskFlagged(_bridge, contextID, taskID);
+		bool result = NativeBridge.IsTaskInExitingEditMode(_bridge, contextID, taskID);
 		return result;
 	}
 
@@ -413,7 +413,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe override public void UpdateHiddenControlsList(double contextID, int taskID, IntPtr isnList, int isnListCount)
 	{
-		NativeBridge.SetIsnList(_bridge, contextID, taskID, isnList, isnListCount);
+		NativeBridge.UpdateHiddenControlsList(_bridge, contextID, taskID, isnList, isnListCount);
 	}
 
 	/// <summary>
@@ -437,7 +437,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public UInt32 GetActionCount(double contextID, int taskID, int actToFind, char raisedBy)
 	{
-		return NativeBridge.GetTaskActionResult(_bridge, contextID, taskID, actToFind, raisedBy);
+		return NativeBridge.GetActionCount(_bridge, contextID, taskID, actToFind, raisedBy);
 	}
 
 	unsafe override public void AddAction(double contextID, int taskID, int ditIdx, int actionCode, int val, int row, int keyCode, bool onWideWindow, bool allowParking, char raisedBy, bool onMultiMark)
@@ -471,17 +471,17 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public	int GetSpecialKeyboardBuffering()
 	{
-		return NativeBridge.GetIntValueH(_bridge);
+		return NativeBridge.GetSpecialKeyboardBuffering(_bridge);
 	}
 
 	unsafe override public int GetSpecialAcceleratorTiming()
 	{
-		return NativeBridge.GetIntValueI(_bridge);
+		return NativeBridge.GetSpecialAcceleratorTiming(_bridge);
 	}
 
 	unsafe override public int GetSpecialEditOwnerDrawBorder()
 	{
-		return NativeBridge.GetIntValueJ(_bridge);
+		return NativeBridge.GetSpecialEditOwnerDrawBorder(_bridge);
 	}
 
 	/// <summary>
@@ -540,17 +540,17 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public void EnableCutCopy(double contextID, bool enable)
 	{
-		NativeBridge.EnableWindowFocus(_bridge, contextID, enable);
+		NativeBridge.EnableCutCopy(_bridge, contextID, enable);
 	}
 
 	unsafe override public void EnablePaste(double contextID, bool enable)
 	{
-		NativeBridge.EnableWindowAccess(_bridge, contextID, enable);
+		NativeBridge.EnablePaste(_bridge, contextID, enable);
 	}
 
 	unsafe override public void ProcessTimerEvent(double contextID, int timerHdl)
 	{
-		NativeBridge.SetTimerHandle(_bridge, contextID, timerHdl);
+		NativeBridge.ProcessTimerEvent(_bridge, contextID, timerHdl);
 	}
 	
 	/// <summary>
@@ -564,7 +564,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe virtual public void PrintPreviewSetCursor(IntPtr printPreviewData)
 	{
-		NativeBridge.ReleasePrintPreviewData(_bridge, printPreviewData);
+		NativeBridge.PrintPreviewSetCursor(_bridge, printPreviewData);
 	}
 
 	unsafe virtual public void PrintPreviewStart(double contextId, IntPtr ioPtr, int copies, bool enablePDlg, IntPtr hWnd)
@@ -574,7 +574,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe virtual public void PrintPreviewUpdate(IntPtr prnPrevData)
 	{
-		NativeBridge.ReleasePrnPrevData(_bridge, prnPrevData);
+		NativeBridge.PrintPreviewUpdate(_bridge, prnPrevData);
 	}
 
 	unsafe virtual public void CreateRichWindow(double contextId, IntPtr ctrlPtr, IntPtr prmPtr, uint style, uint dwExStyle)
@@ -594,7 +594,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe virtual public void DestroyGuiWindow(IntPtr hWndPtr)
 	{
-		NativeBridge.ClosePrintPreviewWindow(_bridge, hWndPtr);
+		NativeBridge.DestroyGuiWindow(_bridge, hWndPtr);
 	}
 
 	unsafe virtual public void PrintPreviewClose(IntPtr printPreviewDataPtr)
@@ -609,7 +609,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe virtual public Int32 InvokeUDP(double contextId)
 	{
-		return NativeBridge.GetContextStatus(_bridge, contextId);
+		return NativeBridge.InvokeUDP(_bridge, contextId);
 	}
 
 	unsafe virtual public void CopyData(double contextId, IntPtr copyData)
@@ -624,12 +624,12 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public void SetModal(double contextID, int taskID, bool on)
 	{
-		NativeBridge.SetTaskFlag(_bridge, contextID, taskID, on);
+		NativeBridge.SetModal(_bridge, contextID, taskID, on);
 	}
 
 	unsafe override public bool IsKeyAssociatedWithAction(int  actionCode,  int  keyReleased)
 	{
-		bool result = NativeBridge.IsKeyAllowed(_bridge, actionCode, keyReleased);
+		bool result = NativeBridge.IsKeyAssociatedWithAction(_bridge, actionCode, keyReleased);
 
 		return result;
 	}
@@ -666,12 +666,12 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public Int32 GetDVControlPosition(double contextID, int taskID)
 	{
-		return NativeBridge.GetTaskState(_bridge, contextID, taskID);
+		return NativeBridge.GetDVControlPosition(_bridge, contextID, taskID);
 	}
 
 	unsafe override public bool IsFieldNull(double contextID, int taskID, int fldIdx)
 	{
-		bool result = NativeBridge.IsFieldVisible(_bridge, contextID, taskID, fldIdx);
+		bool result = NativeBridge.IsFieldNull(_bridge, contextID, taskID, fldIdx);
 
 		return result;
 	}

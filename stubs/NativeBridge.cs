@@ -132,8 +132,7 @@ internal static unsafe class NativeBridge
 		return true;
 	}
 
-	// Called by EventsLoop: handles the pending events.
-	internal static void CoreStartSession(CoreExecutorBridge* bridge)
+	internal static void EventsLoop(CoreExecutorBridge* bridge)
 	{
 		foreach (var pending in _events)
 		{
@@ -155,8 +154,7 @@ internal static unsafe class NativeBridge
 		return user != null && string.Equals(userId, user, StringComparison.OrdinalIgnoreCase) && password == ReadString("Password");
 	}
 
-	// Called by Stop: drops the context's pending events.
-	internal static void SetContextId(CoreExecutorBridge* bridge, double ctxId)
+	internal static void Stop(CoreExecutorBridge* bridge, double ctxId)
 	{
 		_events.RemoveAll(e => e.Context == ctxId);
 		Log("Stop", ctxId);
@@ -164,60 +162,59 @@ internal static unsafe class NativeBridge
 	#endregion
 
 	#region settings
-	internal static char GetComponentChar(CoreExecutorBridge* bridge, int compIdx) { return ReadChar("DateMode." + compIdx); }
-	internal static int GetComponentInt(CoreExecutorBridge* bridge, int compIdx) { return ReadInt("Century." + compIdx); }
-	internal static char GetCharValue(CoreExecutorBridge* bridge) { return ReadChar("Date"); }
-	internal static char GetCharValueB(CoreExecutorBridge* bridge) { return ReadChar("Time"); }
-	internal static char GetCharValueC(CoreExecutorBridge* bridge) { return ReadChar("Decimal"); }
-	internal static char GetCharValueD(CoreExecutorBridge* bridge) { return ReadChar("Thousands"); }
-	internal static char GetCharValueE(CoreExecutorBridge* bridge) { return ReadChar("Language"); }
-	internal static int GetIntValue(CoreExecutorBridge* bridge) { return ReadInt("DefaultColor"); }
-	internal static int GetIntValueB(CoreExecutorBridge* bridge) { return ReadInt("DefaultFocusColor"); }
-	internal static int GetIntValueC(CoreExecutorBridge* bridge) { return ReadInt("DefaultDisabledColor"); }
-	internal static int GetIntValueD(CoreExecutorBridge* bridge) { return ReadInt("TooltipTimeout"); }
-	internal static int GetIntValueE(CoreExecutorBridge* bridge) { return ReadInt("SignificantNumSize"); }
-	internal static int GetIntValueF(CoreExecutorBridge* bridge) { return ReadInt("DebugLevel"); }
-	internal static int GetIntValueG(CoreExecutorBridge* bridge) { return ReadInt("CodePage"); }
-	internal static int GetIntValueH(CoreExecutorBridge* bridge) { return ReadInt("SpecialKeyboardBuffering"); }
-	internal static int GetIntValueI(CoreExecutorBridge* bridge) { return ReadInt("SpecialAcceleratorTiming"); }
-	internal static int GetIntValueJ(CoreExecutorBridge* bridge) { return ReadInt("SpecialEditOwnerDrawBorder"); }
+	internal static char GetDateMode(CoreExecutorBridge* bridge, int compIdx) { return ReadChar("DateMode." + compIdx); }
+	internal static int GetCentury(CoreExecutorBridge* bridge, int compIdx) { return ReadInt("Century." + compIdx); }
+	internal static char GetDate(CoreExecutorBridge* bridge) { return ReadChar("Date"); }
+	internal static char GetTime(CoreExecutorBridge* bridge) { return ReadChar("Time"); }
+	internal static char GetDecimal(CoreExecutorBridge* bridge) { return ReadChar("Decimal"); }
+	internal static char GetThousands(CoreExecutorBridge* bridge) { return ReadChar("Thousands"); }
+	internal static char GetLanguage(CoreExecutorBridge* bridge) { return ReadChar("Language"); }
+	internal static int GetDefaultColor(CoreExecutorBridge* bridge) { return ReadInt("DefaultColor"); }
+	internal static int GetDefaultFocusColor(CoreExecutorBridge* bridge) { return ReadInt("DefaultFocusColor"); }
+	internal static int GetDefaultDisabledColor(CoreExecutorBridge* bridge) { return ReadInt("DefaultDisabledColor"); }
+	internal static int GetTooltipTimeout(CoreExecutorBridge* bridge) { return ReadInt("TooltipTimeout"); }
+	internal static int GetSignificantNumSize(CoreExecutorBridge* bridge) { return ReadInt("SignificantNumSize"); }
+	internal static int GetDebugLevel(CoreExecutorBridge* bridge) { return ReadInt("DebugLevel"); }
+	internal static int GetCodePage(CoreExecutorBridge* bridge) { return ReadInt("CodePage"); }
+	internal static int GetSpecialKeyboardBuffering(CoreExecutorBridge* bridge) { return ReadInt("SpecialKeyboardBuffering"); }
+	internal static int GetSpecialAcceleratorTiming(CoreExecutorBridge* bridge) { return ReadInt("SpecialAcceleratorTiming"); }
+	internal static int GetSpecialEditOwnerDrawBorder(CoreExecutorBridge* bridge) { return ReadInt("SpecialEditOwnerDrawBorder"); }
 	internal static string GetGuidString(CoreExecutorBridge* bridge) { return ReadString("GUID"); }
 	internal static string GetPersistencyPath(CoreExecutorBridge* bridge) { return ReadString("ControlsPersistencyPath"); }
-	internal static string GetStringValue(CoreExecutorBridge* bridge, int idx) { return ReadString("ExtraGengo." + idx); }
-	internal static string GetStringValueB(CoreExecutorBridge* bridge) { return ReadString("HelpFile"); }
-	// Called by GetDropUserFormats: reads that setting.
-	internal static string GetDeviceName(CoreExecutorBridge* bridge, double contextId) { return ReadString("DropUserFormats"); }
-	internal static bool GetBoolValue(CoreExecutorBridge* bridge) { return ReadBool("CanReplaceDecimalSeparator"); }
-	internal static bool GetBoolValueB(CoreExecutorBridge* bridge) { return ReadBool("SpecialEditLeftAlign"); }
-	internal static bool GetBoolValueC(CoreExecutorBridge* bridge) { return ReadBool("SpecialMainDisplayReevaluateOnVisibilityChange"); }
-	internal static bool GetBoolValueD(CoreExecutorBridge* bridge) { return ReadBool("SpecialAnsiBlobCheckNull"); }
-	internal static bool GetBoolValueE(CoreExecutorBridge* bridge) { return ReadBool("SpecialTableReduceTitleHeight"); }
-	internal static bool GetBoolValueF(CoreExecutorBridge* bridge) { return ReadBool("SpecialDotNetAllowZeroDate"); }
-	internal static bool GetBoolValueG(CoreExecutorBridge* bridge) { return ReadBool("SpecialReuseTableEditor"); }
-	internal static bool GetBoolValueH(CoreExecutorBridge* bridge) { return ReadBool("ImeAutoOff"); }
-	internal static bool GetBoolValueI(CoreExecutorBridge* bridge) { return ReadBool("AccessTest"); }
-	internal static bool GetBoolValueJ(CoreExecutorBridge* bridge) { return ReadBool("SpecialTextSizeFactoring"); }
-	internal static bool GetBoolValueK(CoreExecutorBridge* bridge) { return ReadBool("SpecialFlatEditOnClassicTheme"); }
-	internal static bool GetBoolValueL(CoreExecutorBridge* bridge) { return ReadBool("SpecialRadioSpacingV9Compatibility"); }
-	internal static bool GetBoolValueM(CoreExecutorBridge* bridge) { return ReadBool("BackgroundMode"); }
-	internal static bool GetBoolValueN(CoreExecutorBridge* bridge) { return ReadBool("WindowsXPThemes"); }
-	internal static bool GetBoolValueO(CoreExecutorBridge* bridge) { return ReadBool("SpecialIgnoreButtonFormat"); }
-	internal static bool GetBoolValueP(CoreExecutorBridge* bridge) { return ReadBool("SpecialEngLogon"); }
-	internal static bool GetBoolValueQ(CoreExecutorBridge* bridge) { return ReadBool("SpecialOldZorder"); }
-	internal static bool GetBoolValueR(CoreExecutorBridge* bridge) { return ReadBool("SpecialRestoreMaximizedForm"); }
-	internal static bool GetBoolValueS(CoreExecutorBridge* bridge) { return ReadBool("SpecialUseColorForRadio"); }
-	internal static bool GetBoolValueT(CoreExecutorBridge* bridge) { return ReadBool("SpecialEditShiftRightAligned"); }
-	internal static bool GetBoolValueU(CoreExecutorBridge* bridge) { return ReadBool("SpecialSwipeFlickeringRemoval"); }
-	internal static bool GetBoolValueV(CoreExecutorBridge* bridge) { return ReadBool("SpecialDisableMouseWheel"); }
-	internal static bool GetBoolValueW(CoreExecutorBridge* bridge) { return ReadBool("SpecialSwfControlNameProperty"); }
-	internal static bool GetBoolValueX(CoreExecutorBridge* bridge) { return ReadBool("SpecialNumpadPlusChar"); }
-	internal static bool GetBoolValueY(CoreExecutorBridge* bridge) { return ReadBool("SpecialLogInternalExceptions"); }
-	internal static bool GetBoolValueZ(CoreExecutorBridge* bridge) { return ReadBool("SpecialIgnoreBGinModify"); }
-	internal static bool GetBoolValueAa(CoreExecutorBridge* bridge) { return ReadBool("SpecialLegacyTrimRange"); }
-	internal static bool GetBoolValueAb(CoreExecutorBridge* bridge) { return ReadBool("SpecialFirstRangeOnEmptyField"); }
-	internal static bool GetBoolValueAc(CoreExecutorBridge* bridge) { return ReadBool("SpecialRenderEditAndTextAsControls"); }
-	internal static bool GetBoolValueAd(CoreExecutorBridge* bridge) { return ReadBool("SpecialUseBGColorForDisabledEdit"); }
-	internal static bool GetBoolValueAe(CoreExecutorBridge* bridge) { return ReadBool("SpecialComboShowBorder"); }
+	internal static string GetExtraGengo(CoreExecutorBridge* bridge, int idx) { return ReadString("ExtraGengo." + idx); }
+	internal static string GetHelpFile(CoreExecutorBridge* bridge) { return ReadString("HelpFile"); }
+	internal static string GetDropUserFormats(CoreExecutorBridge* bridge, double contextId) { return ReadString("DropUserFormats"); }
+	internal static bool CanReplaceDecimalSeparator(CoreExecutorBridge* bridge) { return ReadBool("CanReplaceDecimalSeparator"); }
+	internal static bool GetSpecialEditLeftAlign(CoreExecutorBridge* bridge) { return ReadBool("SpecialEditLeftAlign"); }
+	internal static bool GetSpecialMainDisplayReevaluateOnVisibilityChange(CoreExecutorBridge* bridge) { return ReadBool("SpecialMainDisplayReevaluateOnVisibilityChange"); }
+	internal static bool GetSpecialAnsiBlobCheckNull(CoreExecutorBridge* bridge) { return ReadBool("SpecialAnsiBlobCheckNull"); }
+	internal static bool GetSpecialTableReduceTitleHeight(CoreExecutorBridge* bridge) { return ReadBool("SpecialTableReduceTitleHeight"); }
+	internal static bool GetSpecialDotNetAllowZeroDate(CoreExecutorBridge* bridge) { return ReadBool("SpecialDotNetAllowZeroDate"); }
+	internal static bool GetSpecialReuseTableEditor(CoreExecutorBridge* bridge) { return ReadBool("SpecialReuseTableEditor"); }
+	internal static bool GetImeAutoOff(CoreExecutorBridge* bridge) { return ReadBool("ImeAutoOff"); }
+	internal static bool GetAccessTest(CoreExecutorBridge* bridge) { return ReadBool("AccessTest"); }
+	internal static bool GetSpecialTextSizeFactoring(CoreExecutorBridge* bridge) { return ReadBool("SpecialTextSizeFactoring"); }
+	internal static bool GetSpecialFlatEditOnClassicTheme(CoreExecutorBridge* bridge) { return ReadBool("SpecialFlatEditOnClassicTheme"); }
+	internal static bool GetSpecialRadioSpacingV9Compatibility(CoreExecutorBridge* bridge) { return ReadBool("SpecialRadioSpacingV9Compatibility"); }
+	internal static bool GetBackgroundMode(CoreExecutorBridge* bridge) { return ReadBool("BackgroundMode"); }
+	internal static bool GetWindowsXPThemes(CoreExecutorBridge* bridge) { return ReadBool("WindowsXPThemes"); }
+	internal static bool GetSpecialIgnoreButtonFormat(CoreExecutorBridge* bridge) { return ReadBool("SpecialIgnoreButtonFormat"); }
+	internal static bool GetSpecialEngLogon(CoreExecutorBridge* bridge) { return ReadBool("SpecialEngLogon"); }
+	internal static bool GetSpecialOldZorder(CoreExecutorBridge* bridge) { return ReadBool("SpecialOldZorder"); }
+	internal static bool GetSpecialRestoreMaximizedForm(CoreExecutorBridge* bridge) { return ReadBool("SpecialRestoreMaximizedForm"); }
+	internal static bool GetSpecialUseColorForRadio(CoreExecutorBridge* bridge) { return ReadBool("SpecialUseColorForRadio"); }
+	internal static bool GetSpecialEditShiftRightAligned(CoreExecutorBridge* bridge) { return ReadBool("SpecialEditShiftRightAligned"); }
+	internal static bool GetSpecialSwipeFlickeringRemoval(CoreExecutorBridge* bridge) { return ReadBool("SpecialSwipeFlickeringRemoval"); }
+	internal static bool GetSpecialDisableMouseWheel(CoreExecutorBridge* bridge) { return ReadBool("SpecialDisableMouseWheel"); }
+	internal static bool GetSpecialSwfControlNameProperty(CoreExecutorBridge* bridge) { return ReadBool("SpecialSwfControlNameProperty"); }
+	internal static bool GetSpecialNumpadPlusChar(CoreExecutorBridge* bridge) { return ReadBool("SpecialNumpadPlusChar"); }
+	internal static bool GetSpecialLogInternalExceptions(CoreExecutorBridge* bridge) { return ReadBool("SpecialLogInternalExceptions"); }
+	internal static bool GetSpecialIgnoreBGinModify(CoreExecutorBridge* bridge) { return ReadBool("SpecialIgnoreBGinModify"); }
+	internal static bool GetSpecialLegacyTrimRange(CoreExecutorBridge* bridge) { return ReadBool("SpecialLegacyTrimRange"); }
+	internal static bool GetSpecialFirstRangeOnEmptyField(CoreExecutorBridge* bridge) { return ReadBool("SpecialFirstRangeOnEmptyField"); }
+	internal static bool GetSpecialRenderEditAndTextAsControls(CoreExecutorBridge* bridge) { return ReadBool("SpecialRenderEditAndTextAsControls"); }
+	internal static bool GetSpecialUseBGColorForDisabledEdit(CoreExecutorBridge* bridge) { return ReadBool("SpecialUseBGColorForDisabledEdit"); }
+	internal static bool GetSpecialComboShowBorder(CoreExecutorBridge* bridge) { return ReadBool("SpecialComboShowBorder"); }
 
 	/// <summary>
 	/// Reads LocalMagicFlag.flg, and answers defval when it is absent.
@@ -227,13 +224,13 @@ internal static unsafe class NativeBridge
 		return ReadString("LocalMagicFlag." + flg) == null ? defval : ReadInt("LocalMagicFlag." + flg);
 	}
 
-	internal static int GetControlValue(CoreExecutorBridge* bridge, double contextID, int ditIdx) { return ReadInt("DNControlKey." + ditIdx); }
-	internal static int GetTaskIndex(CoreExecutorBridge* bridge, double contextID, int taskID) { return ReadInt("TriggeringTaskID." + taskID); }
-	internal static int GetTaskState(CoreExecutorBridge* bridge, double contextID, int taskID) { return ReadInt("DVControlPosition." + taskID); }
-	internal static bool IsContextReady(CoreExecutorBridge* bridge, double contextID) { return ReadBool("IsBatchRunningInContext"); }
-	internal static bool IsTaskFlagged(CoreExecutorBridge* bridge, double contextID, int taskID) { return ReadBool("IsTaskInExitingEditMode." + taskID); }
+	internal static int GetDNControlKey(CoreExecutorBridge* bridge, double contextID, int ditIdx) { return ReadInt("DNControlKey." + ditIdx); }
+	internal static int GetTriggeringTaskID(CoreExecutorBridge* bridge, double contextID, int taskID) { return ReadInt("TriggeringTaskID." + taskID); }
+	internal static int GetDVControlPosition(CoreExecutorBridge* bridge, double contextID, int taskID) { return ReadInt("DVControlPosition." + taskID); }
+	internal static bool IsBatchRunningInContext(CoreExecutorBridge* bridge, double contextID) { return ReadBool("IsBatchRunningInContext"); }
+	internal static bool IsTaskInExitingEditMode(CoreExecutorBridge* bridge, double contextID, int taskID) { return ReadBool("IsTaskInExitingEditMode." + taskID); }
 	internal static bool IsActionEnabled(CoreExecutorBridge* bridge, double contextID, int act) { return ReadBool("IsEnabled." + act); }
-	internal static int GetContextStatus(CoreExecutorBridge* bridge, double contextId) { return ReadInt("InvokeUDP"); }
+	internal static int InvokeUDP(CoreExecutorBridge* bridge, double contextId) { return ReadInt("InvokeUDP"); }
 	internal static string GetMessageText(CoreExecutorBridge* bridge, int msgID) { return ReadString("MessageString." + msgID); }
 
 	internal static string TranslateMlsText(CoreExecutorBridge* bridge, double contextID, string mlsString)
@@ -249,7 +246,7 @@ internal static unsafe class NativeBridge
 	/// <summary>
 	/// True when keyReleased is one of the comma-separated numbers of IsKeyAssociatedWithAction.act.
 	/// </summary>
-	internal static bool IsKeyAllowed(CoreExecutorBridge* bridge, int actionCode, int keyReleased)
+	internal static bool IsKeyAssociatedWithAction(CoreExecutorBridge* bridge, int actionCode, int keyReleased)
 	{
 		string keys = ReadString("IsKeyAssociatedWithAction." + actionCode) ?? "";
 		return keys.Split(',').Any(k => k.Trim() == keyReleased.ToString(CultureInfo.InvariantCulture));
@@ -258,7 +255,7 @@ internal static unsafe class NativeBridge
 	/// <summary>
 	/// Counts the ParentTaskID links above the task.
 	/// </summary>
-	internal static int GetTaskCount(CoreExecutorBridge* bridge, double contextID, int taskID)
+	internal static int GetTaskDepth(CoreExecutorBridge* bridge, double contextID, int taskID)
 	{
 		int depth = 0;
 		for (string parent = ReadString("ParentTaskID." + taskID); parent != null; parent = ReadString("ParentTaskID." + parent))
@@ -269,7 +266,7 @@ internal static unsafe class NativeBridge
 	/// <summary>
 	/// Follows the ParentTaskID links generation times; 0 when the chain ends first.
 	/// </summary>
-	internal static int GetGeneration(CoreExecutorBridge* bridge, double contextID, int taskID, int generation)
+	internal static int GetAncestorTaskID(CoreExecutorBridge* bridge, double contextID, int taskID, int generation)
 	{
 		for (int g = 0; g < generation; g++)
 		{
@@ -290,7 +287,7 @@ internal static unsafe class NativeBridge
 	/// <summary>
 	/// Counts the pending AddAction events of the context and task with that action and raisedBy.
 	/// </summary>
-	internal static uint GetTaskActionResult(CoreExecutorBridge* bridge, double contextID, int taskID, int actToFind, char raisedBy)
+	internal static uint GetActionCount(CoreExecutorBridge* bridge, double contextID, int taskID, int actToFind, char raisedBy)
 	{
 		return (uint)_events.Count(e => e.Name == "AddAction" && e.Context == contextID && e.Task == taskID && (int)e.Args[2] == actToFind && (char)e.Args[8] == raisedBy);
 	}
@@ -326,8 +323,7 @@ internal static unsafe class NativeBridge
 		Post("AddColumnFilterEvent", contextID, taskID, taskID, ditIdx, columnHeader, index, x, y, width, height);
 	}
 
-	// Called by ProcessTimerEvent: queues the timer event.
-	internal static void SetTimerHandle(CoreExecutorBridge* bridge, double contextID, int timerHdl)
+	internal static void ProcessTimerEvent(CoreExecutorBridge* bridge, double contextID, int timerHdl)
 	{
 		Post("ProcessTimerEvent", contextID, 0, timerHdl);
 	}
@@ -386,8 +382,7 @@ internal static unsafe class NativeBridge
 			_settings["FieldValue." + taskID + "." + fldIdx] = value;
 	}
 
-	// Called by IsFieldNull: true while the field has no value.
-	internal static bool IsFieldVisible(CoreExecutorBridge* bridge, double contextID, int taskID, int fldIdx)
+	internal static bool IsFieldNull(CoreExecutorBridge* bridge, double contextID, int taskID, int fldIdx)
 	{
 		return ReadString("FieldValue." + taskID + "." + fldIdx) == null;
 	}
@@ -408,8 +403,7 @@ internal static unsafe class NativeBridge
 		return string.Join(",", taskVarList.Split(',').Select(f => ReadString("FieldValue." + parent + "." + f.Trim()) ?? ""));
 	}
 
-	// Called by SetModal: sets Modal.task.
-	internal static void SetTaskFlag(CoreExecutorBridge* bridge, double contextID, int taskID, bool on)
+	internal static void SetModal(CoreExecutorBridge* bridge, double contextID, int taskID, bool on)
 	{
 		_settings["Modal." + taskID] = on ? "Y" : "N";
 	}
@@ -424,8 +418,7 @@ internal static unsafe class NativeBridge
 		_settings["TabOrder." + taskID] = string.Join(",", ReadInts(tabOrderList, tabOrderListCount));
 	}
 
-	// Called by UpdateHiddenControlsList: sets HiddenControls.task.
-	internal static void SetIsnList(CoreExecutorBridge* bridge, double contextID, int taskID, IntPtr isnList, int isnListCount)
+	internal static void UpdateHiddenControlsList(CoreExecutorBridge* bridge, double contextID, int taskID, IntPtr isnList, int isnListCount)
 	{
 		_settings["HiddenControls." + taskID] = string.Join(",", ReadInts(isnList, isnListCount));
 	}
@@ -508,22 +501,16 @@ internal static unsafe class NativeBridge
 		Log(type.ToString(), contextID, msg);
 	}
 
-	// Called by EnableCutCopy.
-	internal static void EnableWindowFocus(CoreExecutorBridge* bridge, double contextID, bool enable) { Log("EnableCutCopy", contextID, enable); }
-	// Called by EnablePaste.
-	internal static void EnableWindowAccess(CoreExecutorBridge* bridge, double contextID, bool enable) { Log("EnablePaste", contextID, enable); }
-	// Called by ResetDNFieldNullVal.
-	internal static void RefreshControl(CoreExecutorBridge* bridge, double contextID, int ditIdx) { Log("ResetDNFieldNullVal", contextID, ditIdx); }
-	// Called by PrintPreviewSetCursor.
-	internal static void ReleasePrintPreviewData(CoreExecutorBridge* bridge, IntPtr printPreviewData) { Log("PrintPreviewSetCursor", printPreviewData); }
+	internal static void EnableCutCopy(CoreExecutorBridge* bridge, double contextID, bool enable) { Log("EnableCutCopy", contextID, enable); }
+	internal static void EnablePaste(CoreExecutorBridge* bridge, double contextID, bool enable) { Log("EnablePaste", contextID, enable); }
+	internal static void ResetDNFieldNullVal(CoreExecutorBridge* bridge, double contextID, int ditIdx) { Log("ResetDNFieldNullVal", contextID, ditIdx); }
+	internal static void PrintPreviewSetCursor(CoreExecutorBridge* bridge, IntPtr printPreviewData) { Log("PrintPreviewSetCursor", printPreviewData); }
 	internal static void StartPrintPreview(CoreExecutorBridge* bridge, double contextId, IntPtr ioPtr, int copies, bool enablePDlg, IntPtr hWnd) { Log("PrintPreviewStart", contextId, ioPtr, copies, enablePDlg, hWnd); }
-	// Called by PrintPreviewUpdate.
-	internal static void ReleasePrnPrevData(CoreExecutorBridge* bridge, IntPtr prnPrevData) { Log("PrintPreviewUpdate", prnPrevData); }
+	internal static void PrintPreviewUpdate(CoreExecutorBridge* bridge, IntPtr prnPrevData) { Log("PrintPreviewUpdate", prnPrevData); }
 	// Called by PrintPreviewClose.
 	internal static void DisposePrintPreviewData(CoreExecutorBridge* bridge, IntPtr printPreviewDataPtr) { Log("PrintPreviewClose", printPreviewDataPtr); }
 	internal static void CreateRichWindow(CoreExecutorBridge* bridge, double contextId, IntPtr ctrlPtr, IntPtr prmPtr, uint style, uint dwExStyle) { Log("CreateRichWindow", contextId, ctrlPtr, prmPtr, style, dwExStyle); }
-	// Called by DestroyGuiWindow.
-	internal static void ClosePrintPreviewWindow(CoreExecutorBridge* bridge, IntPtr hWndPtr) { Log("DestroyGuiWindow", hWndPtr); }
+	internal static void DestroyGuiWindow(CoreExecutorBridge* bridge, IntPtr hWndPtr) { Log("DestroyGuiWindow", hWndPtr); }
 
 	internal static int ShowPrintDialog(CoreExecutorBridge* bridge, IntPtr gpd)
 	{
