@@ -41,8 +41,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe override public bool InitializeCore(string cmdParam)
 	{
-		bool result = NativeBridge.InitializeSession(_bridge, cmdParam);
-		return result;
+		return NativeBridge.InitializeSession(_bridge, cmdParam);
 	}
 	unsafe override public void TerminateCore()
 	{
@@ -54,8 +53,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public bool Authenticate(string userId, string password)
 	{
-		bool result = NativeBridge.AuthenticateUser(_bridge, userId, password);
-		return result;
+		return NativeBridge.AuthenticateUser(_bridge, userId, password);
 	}
 	unsafe override public System.Char GetDateMode(int compIdx)
 	{
@@ -79,8 +77,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public bool CanReplaceDecimalSeparator()
 	{
-		bool result = NativeBridge.CanReplaceDecimalSeparator(_bridge);
-		return result;
+		return NativeBridge.CanReplaceDecimalSeparator(_bridge);
 	}
 	unsafe override public System.Char GetThousands()
 	{
@@ -104,23 +101,19 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public bool GetSpecialEditLeftAlign()
 	{
-		bool result = NativeBridge.GetSpecialEditLeftAlign(_bridge);
-		return result;
+		return NativeBridge.GetSpecialEditLeftAlign(_bridge);
 	}
 	unsafe override public System.String GetGUID()
 	{
-		string guid = NativeBridge.GetGuidString(_bridge);
-		return guid;
+		return NativeBridge.GetGuidString(_bridge);
 	}
 	unsafe override public System.String GetControlsPersistencyPath()
 	{
-		string path = NativeBridge.GetPersistencyPath(_bridge);
-		return path;
+		return NativeBridge.GetPersistencyPath(_bridge);
 	}
 	unsafe override public bool GetImeAutoOff()
 	{
-		bool result = NativeBridge.GetImeAutoOff(_bridge);
-		return result;
+		return NativeBridge.GetImeAutoOff(_bridge);
 	}
 	/// <summary>
 	/// Both the flag id and its fallback value go to native code as they are; nothing is checked on
@@ -132,8 +125,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public string GetExtraGengo(int idx)
 	{
-		string exgengo = NativeBridge.GetExtraGengo(_bridge, idx);
-		return exgengo;
+		return NativeBridge.GetExtraGengo(_bridge, idx);
 	}
 	unsafe override public int GetSignificantNumSize()
 	{
@@ -153,33 +145,27 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	}
 	unsafe override public bool GetAccessTest()
 	{
-		bool result = NativeBridge.GetAccessTest(_bridge);
-		return result;
+		return NativeBridge.GetAccessTest(_bridge);
 	}
 	unsafe override public bool GetSpecialTextSizeFactoring()
 	{
-		bool result = NativeBridge.GetSpecialTextSizeFactoring(_bridge);
-		return result;
+		return NativeBridge.GetSpecialTextSizeFactoring(_bridge);
 	}
 	unsafe override public bool GetSpecialFlatEditOnClassicTheme()
 	{
-		bool result = NativeBridge.GetSpecialFlatEditOnClassicTheme(_bridge);
-		return result;
+		return NativeBridge.GetSpecialFlatEditOnClassicTheme(_bridge);
 	}
 	unsafe override public bool GetSpecialRadioSpacingV9Compatibility()
 	{
-		bool result = NativeBridge.GetSpecialRadioSpacingV9Compatibility(_bridge);
-		return result;
+		return NativeBridge.GetSpecialRadioSpacingV9Compatibility(_bridge);
 	}
 	unsafe override public bool GetWindowsXPThemes()
 	{
-		bool result = NativeBridge.GetWindowsXPThemes(_bridge);
-		return result;
+		return NativeBridge.GetWindowsXPThemes(_bridge);
 	}
 	unsafe override public bool GetBackgroundMode()
 	{
-		bool result = NativeBridge.GetBackgroundMode(_bridge);
-		return result; 
+		return NativeBridge.GetBackgroundMode(_bridge);
 	}
 
 	/// <summary>
@@ -188,124 +174,100 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe override public System.String GetDropUserFormats(double contextId)
 	{
-		string u = NativeBridge.GetDropUserFormats(_bridge, contextId);
-		return u;
+		return NativeBridge.GetDropUserFormats(_bridge, contextId);
 	}
 	unsafe override public System.String GetHelpFile()
 	{
-		string helpf = NativeBridge.GetHelpFile(_bridge);
-		return helpf;
+		return NativeBridge.GetHelpFile(_bridge);
 	}
 	unsafe override public bool GetSpecialEngLogon()
 	{
-		bool result = NativeBridge.GetSpecialEngLogon(_bridge);
-		return result;
+		return NativeBridge.GetSpecialEngLogon(_bridge);
 	}
 	
 	unsafe override public bool GetSpecialIgnoreButtonFormat()
 	{		
-		bool result = NativeBridge.GetSpecialIgnoreButtonFormat(_bridge);
-		return result;
+		return NativeBridge.GetSpecialIgnoreButtonFormat(_bridge);
 	}
 	unsafe override public bool GetSpecialSwfControlNameProperty()
 	{		
-		bool result = NativeBridge.GetSpecialSwfControlNameProperty(_bridge);
-		return result;
+		return NativeBridge.GetSpecialSwfControlNameProperty(_bridge);
 	}
 	unsafe override public bool GetSpecialOldZorder()
 	{		
-		bool result = NativeBridge.GetSpecialOldZorder(_bridge);
-		return result;
+		return NativeBridge.GetSpecialOldZorder(_bridge);
 	}
 	unsafe override public bool GetSpecialRestoreMaximizedForm()
 	{		
-		bool result = NativeBridge.GetSpecialRestoreMaximizedForm(_bridge);
-		return result;
+		return NativeBridge.GetSpecialRestoreMaximizedForm(_bridge);
 	}
 	unsafe override public bool GetSpecialUseColorForRadio()
 	{		
-		bool result = NativeBridge.GetSpecialUseColorForRadio(_bridge);
-		return result;
+		return NativeBridge.GetSpecialUseColorForRadio(_bridge);
 	}
 	unsafe override public bool GetSpecialEditShiftRightAligned()
 	{		
-		bool result = NativeBridge.GetSpecialEditShiftRightAligned(_bridge);
-		return result;
+		return NativeBridge.GetSpecialEditShiftRightAligned(_bridge);
 	}
 	unsafe override public bool GetSpecialSwipeFlickeringRemoval()
 	{		
-		bool result = NativeBridge.GetSpecialSwipeFlickeringRemoval(_bridge);
-		return result;
+		return NativeBridge.GetSpecialSwipeFlickeringRemoval(_bridge);
 	}
 	unsafe override public bool GetSpecialNumpadPlusChar()
 	{		
-		bool result = NativeBridge.GetSpecialNumpadPlusChar(_bridge);
-		return result;
+		return NativeBridge.GetSpecialNumpadPlusChar(_bridge);
 	}
 	unsafe override public bool GetSpecialLogInternalExceptions()
 	{		
-		bool result = NativeBridge.GetSpecialLogInternalExceptions(_bridge);
-		return result;
+		return NativeBridge.GetSpecialLogInternalExceptions(_bridge);
 	}
 	unsafe override public bool GetSpecialDisableMouseWheel()
 	{		
-		bool result = NativeBridge.GetSpecialDisableMouseWheel(_bridge);
-		return result;
+		return NativeBridge.GetSpecialDisableMouseWheel(_bridge);
 	}
 	unsafe override public bool GetSpecialIgnoreBGinModify()
 	{		
-		bool result = NativeBridge.GetSpecialIgnoreBGinModify(_bridge);
-		return result;
+		return NativeBridge.GetSpecialIgnoreBGinModify(_bridge);
 	}
 	unsafe override public bool GetSpecialLegacyTrimRange()
 	{		
-		bool result = NativeBridge.GetSpecialLegacyTrimRange(_bridge);
-		return result;
+		return NativeBridge.GetSpecialLegacyTrimRange(_bridge);
 	}
 	unsafe override public bool GetSpecialFirstRangeOnEmptyField()
 	{		
-		bool result = NativeBridge.GetSpecialFirstRangeOnEmptyField(_bridge);
-		return result;
+		return NativeBridge.GetSpecialFirstRangeOnEmptyField(_bridge);
 	}
 	unsafe override public bool GetSpecialRenderEditAndTextAsControls()
 	{		
-		bool result = NativeBridge.GetSpecialRenderEditAndTextAsControls(_bridge);
-		return result;
+		return NativeBridge.GetSpecialRenderEditAndTextAsControls(_bridge);
 	}
 	unsafe override public bool GetSpecialUseBGColorForDisabledEdit()
 	{		
-		bool result = NativeBridge.GetSpecialUseBGColorForDisabledEdit(_bridge);
-		return result;
+		return NativeBridge.GetSpecialUseBGColorForDisabledEdit(_bridge);
 	}	
 	unsafe override public bool GetSpecialMainDisplayReevaluateOnVisibilityChange()
 	{		
-		bool result = NativeBridge.GetSpecialMainDisplayReevaluateOnVisibilityChange(_bridge);
-		return result;
+		return NativeBridge.GetSpecialMainDisplayReevaluateOnVisibilityChange(_bridge);
 	}
 	unsafe override public bool GetSpecialAnsiBlobCheckNull()
 	{		
-		bool result = NativeBridge.GetSpecialAnsiBlobCheckNull(_bridge);
-		return result;
+		return NativeBridge.GetSpecialAnsiBlobCheckNull(_bridge);
 	}
 	unsafe override public bool GetSpecialTableReduceTitleHeight()
 	{		
-		bool result = NativeBridge.GetSpecialTableReduceTitleHeight(_bridge);
-		return result;
+		return NativeBridge.GetSpecialTableReduceTitleHeight(_bridge);
 	}
 	unsafe override public bool GetSpecialComboShowBorder()
 	{		
-		bool result = NativeBridge.GetSpecialComboShowBorder(_bridge);
-		return result;
+		return NativeBridge.GetSpecialComboShowBorder(_bridge);
 	}
 	unsafe override public bool GetSpecialDotNetAllowZeroDate()
 	{		
-		bool result = NativeBridge.GetSpecialDotNetAllowZeroDate(_bridge);
-		return result;
+		return NativeBridge.GetSpecialDotNetAllowZeroDate(_bridge);
 	}
 	unsafe override public bool GetSpecialReuseTableEditor()
 	{
-		bool result = NativeBridge.GetSpecialReuseTableEditor(_bridge);
-		return result;
+		return NativeBridge.GetSpecialReuseTableEditor(_bridge);
 	}
 	#endregion
 	#region ICoreExecutor Members
@@ -321,8 +283,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe override public IntPtr EvaluateExpression(double contextID, int taskID, int expId, char resType, bool contentTypeUnicode, char resCellType)
 	{
-		IntPtr result = NativeBridge.EvaluateExpressionResult(_bridge, contextID, taskID, expId, resType, contentTypeUnicode, resCellType);
-		return result;
+		return NativeBridge.EvaluateExpressionResult(_bridge, contextID, taskID, expId, resType, contentTypeUnicode, resCellType);
 	}
 
 	/// <summary>
@@ -370,8 +331,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	
 	unsafe override public string GetDataViewContent(double contextID, int parent, string taskVarList)
 	{
-		string content = NativeBridge.GetDataViewText(_bridge, contextID, parent, taskVarList);
-		return content;
+		return NativeBridge.GetDataViewText(_bridge, contextID, parent, taskVarList);
 	}
 	
 	unsafe override public System.Int32 GetTriggeringTaskID(double contextID, int taskID)
@@ -381,22 +341,18 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public bool IsBatchRunningInContext(double contextID)
 	{
-		bool result = NativeBridge.IsBatchRunningInContext(_bridge, contextID);
-		return result;
+		return NativeBridge.IsBatchRunningInContext(_bridge, contextID);
 	}
 
 	unsafe override public string SerializeTask(double contextID, int taskID)
 	{
-		string result = NativeBridge.GetTaskText(_bridge, contextID, taskID);
-
-		return result;
+		return NativeBridge.GetTaskText(_bridge, contextID, taskID);
 	}
 
 
 	unsafe override public bool IsTaskInExitingEditMode(double contextID, int taskID)
 	{
-		bool result = NativeBridge.IsTaskInExitingEditMode(_bridge, contextID, taskID);
-		return result;
+		return NativeBridge.IsTaskInExitingEditMode(_bridge, contextID, taskID);
 	}
 
 	/// <summary>
@@ -465,8 +421,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public bool IsWaiting(double	contextID)
 	{
-		bool result = NativeBridge.IsContextActive(_bridge, contextID);
-		return result;
+		return NativeBridge.IsContextActive(_bridge, contextID);
 	}
 
 	unsafe override public	int GetSpecialKeyboardBuffering()
@@ -534,8 +489,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public bool IsEnabled(double contextID, int act)
 	{
-		bool result = NativeBridge.IsActionEnabled(_bridge, contextID, act);
-		return result;
+		return NativeBridge.IsActionEnabled(_bridge, contextID, act);
 	}
 
 	unsafe override public void EnableCutCopy(double contextID, bool enable)
@@ -588,8 +542,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe virtual public IntPtr CreateGuiWindow(uint exStyle, string className, string windowName, uint style, int x, int y, int width, int height, IntPtr hwndParent, IntPtr hMenu, IntPtr hInstance, IntPtr lParam)
 	{
-		IntPtr r = NativeBridge.CreateGuiWindowHandle(_bridge, exStyle, className, windowName, style, x, y, width, height, hwndParent, hMenu, hInstance, lParam);
-		return r;
+		return NativeBridge.CreateGuiWindowHandle(_bridge, exStyle, className, windowName, style, x, y, width, height, hwndParent, hMenu, hInstance, lParam);
 	}
 
 	unsafe virtual public void DestroyGuiWindow(IntPtr hWndPtr)
@@ -629,30 +582,22 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public bool IsKeyAssociatedWithAction(int  actionCode,  int  keyReleased)
 	{
-		bool result = NativeBridge.IsKeyAssociatedWithAction(_bridge, actionCode, keyReleased);
-
-		return result;
+		return NativeBridge.IsKeyAssociatedWithAction(_bridge, actionCode, keyReleased);
 	}
 
 	unsafe override public String GetMessageString(int msgID)
 	{
-		String result = NativeBridge.GetMessageText(_bridge, msgID);
-
-		return result;
+		return NativeBridge.GetMessageText(_bridge, msgID);
 	}
 	
 	unsafe override public String TranslateByMLS(double contextID, String mlsString)
 	{
-		String result = NativeBridge.TranslateMlsText(_bridge, contextID, mlsString);
-
-		return result;
+		return NativeBridge.TranslateMlsText(_bridge, contextID, mlsString);
 	}
 
 	unsafe override public String TranslateLogicalName(double contextID, String logicalName)
 	{
-		String result = NativeBridge.TranslateLogicalNameText(_bridge, contextID, logicalName);
-
-		return result;
+		return NativeBridge.TranslateLogicalNameText(_bridge, contextID, logicalName);
 	}
 
 	/// <summary>
@@ -671,9 +616,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public bool IsFieldNull(double contextID, int taskID, int fldIdx)
 	{
-		bool result = NativeBridge.IsFieldNull(_bridge, contextID, taskID, fldIdx);
-
-		return result;
+		return NativeBridge.IsFieldNull(_bridge, contextID, taskID, fldIdx);
 	}
 
 	/// <summary>
