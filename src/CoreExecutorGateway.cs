@@ -20,7 +20,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe private void ReleaseBridge()
 	{
-		NativeBridge.delete((void*)_bridge, 8ul);
+		NativeBridge.delete(_bridge, 8ul);
 		_bridge = null;
 	}
 	#endregion
@@ -644,7 +644,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 	/// </summary>
 	unsafe override public void DeAllocateUnmanagedMemoryForString(System.IntPtr ptr)
 	{
-		if ((IntPtr) ptr != IntPtr.Zero)
+		if (ptr != IntPtr.Zero)
 		{
 			NativeBridge.mem_free((void*)ptr);
 			// This clears only the local copy of the parameter. The caller's variable still holds
@@ -655,7 +655,7 @@ public class CoreExecutorGateway : ICoreExecutorGateway, IDisposable
 
 	unsafe override public void DeAllocateUnmanagedMemoryForInt(System.IntPtr iPtr)
 	{
-		if ((System.IntPtr)iPtr != IntPtr.Zero)
+		if (iPtr != IntPtr.Zero)
 		{
 			NativeBridge.mem_free((void*)iPtr);
 			// This clears only the local copy. The caller must drop its own reference to the freed
